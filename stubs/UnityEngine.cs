@@ -62,7 +62,9 @@ namespace UnityEngine
 
 		public static void Destroy(GameObject _go)
 		{
-			GameObject.all.Remove(_go);
+			if (GameObject.all.Remove(_go))
+				foreach (Component component in _go.components)
+					component.Call("OnDestroy");
 		}
 
 		public static void DontDestroyOnLoad(GameObject _go)
@@ -158,6 +160,11 @@ namespace UnityEngine
 		{
 			isPlaying = true;
 		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
 	}
 
 	public class AudioSource : Component
@@ -185,7 +192,8 @@ namespace UnityEngine.SceneManagement
 		// No scene file is read.
 		public static void LoadScene(string _sName)
 		{
-			GameObject.all.RemoveAll(go => !go.kept);
+			foreach (GameObject go in GameObject.all.FindAll(go => !go.kept))
+				Component.Destroy(go);
 			Debug.Log("Scene " + _sName);
 		}
 	}

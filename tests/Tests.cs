@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using ELNOVO.util;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class Tests
@@ -31,7 +32,10 @@ public class Tests
 		Renderer renderer = oPlayer.AddComponent<Renderer>();
 		oPlayer.AddComponent<CameraController>();
 		GameObject.Frame(0.1f);
-		Assert.True(Assert.IsType<WebCamTexture>(renderer.material.mainTexture).isPlaying);
+		WebCamTexture camera = Assert.IsType<WebCamTexture>(renderer.material.mainTexture);
+		Assert.True(camera.isPlaying);
+		SceneManager.LoadScene("GAME");
+		Assert.False(camera.isPlaying);
 	}
 
 	[Fact]

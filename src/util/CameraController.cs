@@ -27,5 +27,12 @@ namespace ELNOVO.util
         {
 
         }
+
+        // Releases the camera device when this object or its scene goes.
+        private void OnDestroy()
+        {
+            if (mCamera != null)
+                mCamera.Stop();
+        }
     }
 }
