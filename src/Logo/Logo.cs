@@ -17,7 +17,7 @@ namespace ELNOVO.Logo
 		private void Awake()
 		{
 			// 데이터메니저 셋업
-			ELNOVO.Manager.DataMgr.Inst.LoadData(false);
+			DataMgr.Inst.LoadData(false);
 
 			StartCoroutine("GoMain");
 		}		

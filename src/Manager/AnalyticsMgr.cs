@@ -22,14 +22,14 @@ public class AnalyticsMgr : MonoBehaviour {
 
     public void SendAnalyticsEvt(string _name, Dictionary<string, string> _dic)
     {
-        string ver = ELNOVO.Global.DEFINE.APP_VERSION_ANDROID.ToString();
+        string ver = DEFINE.APP_VERSION_ANDROID.ToString();
 
         // Overwrites any caller-supplied entries with these keys, and mutates the caller's
         // dictionary.
         _dic["ClientVersion"] = ver;
 
         // client group
-        _dic["ClientGroup"] = ELNOVO.Global.GLOBAL.iClientGroup.ToString();
+        _dic["ClientGroup"] = GLOBAL.iClientGroup.ToString();
 
         // time elapsed
         _dic["ElapsedTime"] = Time.unscaledTime.ToString();
