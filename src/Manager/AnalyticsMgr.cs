@@ -22,11 +22,9 @@ public class AnalyticsMgr : MonoBehaviour {
 
     public void SendAnalyticsEvt(string _name, Dictionary<string, string> _dic)
     {
-        string ver = DEFINE.APP_VERSION_ANDROID.ToString();
-
         // Overwrites any caller-supplied entries with these keys, and mutates the caller's
         // dictionary.
-        _dic["ClientVersion"] = ver;
+        _dic["ClientVersion"] = DEFINE.APP_VERSION_ANDROID.ToString();
 
         // client group
         _dic["ClientGroup"] = GLOBAL.iClientGroup.ToString();
